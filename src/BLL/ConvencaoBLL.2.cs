@@ -401,6 +401,64 @@ class IndexController{
 					return "";
 			};
 		}
+		/// ucao: Convenção - bootstrap
+		/// <summary>
+		/// metodo bootstrapArray que retorna os arquivos do Bootstrap 4.1.3: css true para os estilos, false para os scripts
+		/// </summary>
+
+		public string bootstrapArray(bool css, int pos)
+		{
+			// Slots 0 to 2 hold the CSS files and slots 0 and 1 the scripts; any other slot has no
+			// file and yields an empty string.
+			if (css)
+			{
+				switch(pos)
+				{
+					case 0:
+						return recurso("bootstrap-grid.min.css");
+					case 1:
+						return recurso("bootstrap-reboot.min.css");
+					case 2:
+						return recurso("bootstrap.min.css");
+					default:
+						return "";
+				}
+			}
+			switch(pos)
+			{
+				case 0:
+					return recurso("bootstrap.bundle.min.js");
+				case 1:
+					return recurso("bootstrap.min.js");
+				default:
+					return "";
+			}
+		}
+		/// ucao: Convenção - bibliotecas
+		/// <summary>
+		/// metodo libsArray que retorna as bibliotecas: 0 o jQuery 3.3.1 slim, 1 o Popper 1.14.3
+		/// </summary>
+
+		public string libsArray(int pos)
+		{
+			switch(pos)
+			{
+				case 0:
+					return recurso("jquery-3.3.1.slim.min.js");
+				case 1:
+					return recurso("popper.min.js");
+				default:
+					return "";
+			}
+		}
+		// Reads a library file that the build embedded in the assembly under its file name.
+		private static string recurso(string nome)
+		{
+			using(StreamReader sr = new StreamReader(typeof(ConvencaoBLL).Assembly.GetManifestResourceStream(nome)))
+			{
+				return sr.ReadToEnd();
+			}
+		}
 		/// metodo
 		///
 		///<summary>

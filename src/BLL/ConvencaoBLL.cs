@@ -2,7 +2,7 @@ using System;
 
 namespace Framework.BLL
 {
-    class ConvencaoBLL
+    partial class ConvencaoBLL
     {
         /// <summary>
         /// Returns the index of the first match of caractere in msg, or 0 when there is no match,
@@ -66,7 +66,11 @@ namespace Framework.BLL
 
                     break;
                 case "go uclass":
-
+                    if (this.menuAtualizar())
+                    {
+                        Console.Clear();
+                        this.comandos("help");
+                    }
                     break;
                 case "go exit":
                     Console.WriteLine("Saindo...");
@@ -133,6 +137,40 @@ namespace Framework.BLL
                     isTrue = false;
                 }
             } while (isTrue);
+        }
+        /// <summary>
+        /// Updates a class recorded in TODO.md with the steps of a new class after its name, then
+        /// writes its DTO and TODO.md again; returns false when there is no class to update.
+        /// </summary>
+        public bool menuAtualizar()
+        {
+            Todo toDoDao = new Todo();
+            if (toDoDao.models.Count == 0)
+            {
+                Console.WriteLine("Ainda não existem classes para fazer heranca\n\n");
+                return false;
+            }
+            for (int i = 0; i < toDoDao.models.Count; i++)
+            {
+                Console.WriteLine("Classe: {0}, Indice: {1}", toDoDao.models[i].nome, i);
+            }
+            DataObject classeDao = null;
+            do
+            {
+                Console.Write("\nQual classe desejas atualizar? Selecione um Indice\nIndice: ");
+                try
+                {
+                    classeDao = toDoDao.models[Int32.Parse(Console.ReadLine())];
+                }
+                catch (FormatException) { }
+                catch (ArgumentOutOfRangeException) { }
+            } while (classeDao == null);
+            classeDao.criarClasse();
+            ConvencaoBLL.system("cls");
+            classeDao.lerClasse();
+            classeDao.criarDTO();
+            toDoDao.reescreverTodo();
+            return true;
         }
             public string substring(string texto, int posinicial, int posfinal)
             {

@@ -48,7 +48,7 @@ namespace Framework.BLL
 		public bool inserirAtributo()
 		{
 			// An empty name is retried once inside the loop and again by the loop condition, so
-			// the last entry is never empty when it ends; empty entries do stay in the list.
+			// the last entry is never empty when it ends; the empty entries are dropped after it.
 			do
 			{
 				Console.Write("\nDigite um nome para o atributo\nNome: ");
@@ -56,6 +56,7 @@ namespace Framework.BLL
 				if (Enumerable.Last(atributo) == "")
 					atributo.Add(Console.ReadLine());
 			}while(Enumerable.Last(atributo) == "");
+			atributo.RemoveAll(a => a == "");
 			do
 			{
 				// Passing msg true only prints the menu and returns an empty string into the
@@ -66,8 +67,8 @@ namespace Framework.BLL
 				int mod = Int32.Parse(Console.ReadLine());
 				modificador.Add(modificadores(mod, false));
 						// An out-of-range number maps to an empty string, which keeps the loop
-						// going; empty entries stay in the list and shift the index pairing with
-						// atributo.
+						// going; the empty entries are dropped after it, so the pairing with
+						// atributo holds.
 						if (Enumerable.Last(modificador) == "")
 				{
 				mod = Int32.Parse(Console.ReadLine());
@@ -80,6 +81,7 @@ namespace Framework.BLL
 					modificador.Add(modificadores(10, false));
 				}
 			}while(Enumerable.Last(modificador) == "");
+			modificador.RemoveAll(m => m == "");
 			Console.Write("\nDeseja colocar mais um atributo a essa classe? S para continuar...\nResposta: ");
 			return continuar();
 		}
@@ -130,9 +132,9 @@ namespace Framework.BLL
 				modificad.Add(s.Split(' ')[0]);
 				atrib.Add(s.Split(' ')[1]);
 			}
-			// The flag text is taken from the original command with the braces blanked out;
-			// entries other than S count as N.
-			comando = _comando.Replace('}', ' ').Substring(nom.IndexOf('{') + 1).Trim();
+			// The flag text is taken from the original command after its '{', with the closing
+			// brace blanked out; entries other than S count as N.
+			comando = _comando.Replace('}', ' ').Substring(_comando.IndexOf('{') + 1).Trim();
 			bool get, set;
 			switch (comando.ToUpper().Split(';')[0])
 			{
@@ -326,7 +328,7 @@ namespace Framework.BLL
 					}
 					else
 					{
-						aux += "	public set";
+						aux += "	public function set";
 						aux += atributo[i];
 						aux += "($";
 						aux += atributo[i];
@@ -336,7 +338,7 @@ namespace Framework.BLL
 						aux += " = $";
 						aux += atributo[i];
 						aux += ";\n	}\n";
-						aux += "	public get";
+						aux += "	public function get";
 						aux += atributo[i];
 						aux += "()\n	{\n		return $this->";
 						aux += atributo[i];
@@ -344,6 +346,7 @@ namespace Framework.BLL
 					}
 				}
 			}
+			aux += "}\n";
 			Arquivo arquivo = new Arquivo();
 			string path = "model/DTO/";
 			path += nome;

@@ -48,6 +48,18 @@ namespace Framework.BLL
 		}
 
 		/// <summary>
+		/// Writes every model back in the form of escreverTodo, keeping the controllers as read.
+		/// </summary>
+		public void reescreverTodo()
+		{
+			string varr      = "-Models:\n";
+			foreach (var objeto in models)
+				varr += objeto.nome + "(" + getModAtributos(objeto) + ");\n";
+			varr += "-controllers:\n" + lerTodo()[1];
+			arquivo.escreverDados(varr, "TODO.md", "TODO.md");
+		}
+
+		/// <summary>
 		/// Produces "mod attr,mod attr" in the form that setdata parses back.
 		/// </summary>
 		private string getModAtributos(DataObject objeto)
