@@ -41,7 +41,8 @@ namespace Framework.Tests
 			Assert.EndsWith("\n}\n", user);
 			string reporter = Ler(pasta, "model/DTO/ReporterDTO.php");
 			Assert.Contains("class ReporterDTO extends UserDTO\n{\n\t//Atributos\n\tprivate $agencia;\n", reporter);
-			Assert.Contains("public function __construct($agencia,$nome,$email)", reporter);
+			Assert.Contains("public function __construct($agencia = null,$nome = null,$email = null)", reporter);
+			Assert.Single(reporter.Split("function __construct").Skip(1));
 			Assert.Contains("\tpublic function getagencia()\n", reporter);
 			Assert.EndsWith("\n}\n", reporter);
 			Assert.Contains("User(public nome,protected email);", Ler(pasta, "TODO.md"));
@@ -55,7 +56,7 @@ namespace Framework.Tests
 			Rodar(pasta, "cclass Gerente:User(public setor,private nivel){s;n}", "go exit");
 			string gerente = Ler(pasta, "model/DTO/GerenteDTO.php");
 			Assert.Contains("class GerenteDTO extends UserDTO\n{\n\t//Atributos\n\tpublic $setor;\n\tprivate $nivel;\n", gerente);
-			Assert.Contains("public function __construct($setor,$nivel)", gerente);
+			Assert.Contains("public function __construct($setor = null,$nivel = null,$nome = null)", gerente);
 			Assert.DoesNotContain("function get", gerente);
 			Assert.EndsWith("\n}\n", gerente);
 			Assert.Contains("User(public nome);", Ler(pasta, "TODO.md"));
@@ -66,10 +67,15 @@ namespace Framework.Tests
 		public void CclassRapidoSemPaiNoTodoNaoHerda()
 		{
 			string pasta = PastaComTodo(TodoVazio);
-			Rodar(pasta, "cclass Solto:Nada(private x){n;s}", "go exit");
+			Rodar(pasta, "cclass Solto:Nada(private x){n;s}", "cclass Livre(y, private z){s;n}", "go exit");
 			string solto = Ler(pasta, "model/DTO/SoltoDTO.php");
 			Assert.StartsWith("<?php\nclass SoltoDTO\n{", solto);
 			Assert.Contains("\tpublic function getx()\n", solto);
+			string livre = Ler(pasta, "model/DTO/LivreDTO.php");
+			Assert.StartsWith("<?php\nclass LivreDTO\n{\n\t//Atributos\n\tpublic $y;\n\tprivate $z;\n", livre);
+			Assert.Single(livre.Split("function __construct").Skip(1));
+			Assert.Contains("public function __construct($y = null,$z = null)", livre);
+			Assert.Contains("Livre(public y,private z);", Ler(pasta, "TODO.md"));
 		}
 
 		[Fact]

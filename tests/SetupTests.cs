@@ -63,6 +63,10 @@ namespace Framework.Tests
 			string vazia = NovaPasta();
 			Rodar(vazia, "N");
 			Assert.Empty(Directory.EnumerateFileSystemEntries(vazia));
+			// A listing larger than the pipe buffer is read while dir runs.
+			for (int i = 0; i < 1000; i++) File.Create(Path.Combine(vazia, $"arquivo_de_nome_comprido_para_a_listagem_{i}")).Dispose();
+			Rodar(vazia, "N");
+			Assert.Equal(1000, Directory.EnumerateFileSystemEntries(vazia).Count());
 		}
 
 		[Fact]

@@ -478,11 +478,11 @@ class IndexController{
         cmd.StartInfo.CreateNoWindow = true;
         cmd.Start();
 
-        // The wait comes before the output is read; an output larger than the pipe buffer can
-        // block the child, so this suits short commands such as "cls".
-        cmd.WaitForExit();
-
+        // The output is read before the wait, so an output larger than the pipe buffer does not
+        // block the child.
         string result = cmd.StandardOutput.ReadToEnd();
+
+        cmd.WaitForExit();
         Console.WriteLine("{0}", result);
 		return result;
 		}

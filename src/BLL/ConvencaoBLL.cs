@@ -11,8 +11,7 @@ namespace Framework.BLL
         public int procurarChar(string msg, char caractere)
         {
             int toReturn = 0;
-            // The loop bound is Length - 1, so the last character of msg is never examined.
-            for (int index = 0; index < msg.Length - 1; index++)
+            for (int index = 0; index < msg.Length; index++)
             {
                 if (msg[index] == caractere)
                 {
@@ -178,7 +177,7 @@ namespace Framework.BLL
                 String teste = "";
                 for (int ii = posinicial; ii <= posfinal; ii++)
                 {
-                    teste = texto;
+                    teste += texto[ii];
                     i++;
                 }
 

@@ -111,7 +111,8 @@ namespace Framework.BLL
 		/// <summary>
 		/// Expected input looks like "Name:Parent(mod attr,mod attr){S;N}"; the part before ':'
 		/// becomes the class name, the text up to '(' is looked up as parent, and S/N choose the
-		/// two flags.
+		/// two flags. Without ':' the class has no parent, and an attribute without a modifier is
+		/// public.
 		/// </summary>
 		public void criarDTO(string _comando)
 		{
@@ -120,17 +121,18 @@ namespace Framework.BLL
 			string nom;
 			List<string> atrib      = new List<string>();
 			List<string> modificad = new List<string>();
-			actionName              = comando.Split(':')[0];
+			if (!comando.Contains(':')) comando = comando.Insert(comando.IndexOf('('), ":");
+			actionName              = comando.Split(':')[0].Trim();
 			nom                     = comando.Split(':')[1];
-			nom                     = nom.Substring(0, nom.IndexOf('('));
+			nom                     = nom.Substring(0, nom.IndexOf('(')).Trim();
 			comando                 = comando.Substring(comando.IndexOf('(')+1);
 			comando                 = comando.Substring(0, comando.LastIndexOf(')'));
 			foreach(var s in comando.Split(','))
 			{
-				// Each comma-separated entry must be "modifier name" with a single space; an entry
-				// without a space makes the index 1 fail.
-				modificad.Add(s.Split(' ')[0]);
-				atrib.Add(s.Split(' ')[1]);
+				// Each comma-separated entry is "modifier name", or just "name" for a public
+				// attribute; spaces around it are dropped.
+				modificad.Add(s.Trim().Split(' ').Length > 1 ? s.Trim().Split(' ')[0] : "public");
+				atrib.Add(s.Trim().Split(' ').Last());
 			}
 			// The flag text is taken from the original command after its '{', with the closing
 			// brace blanked out; entries other than S count as N.
@@ -209,50 +211,52 @@ namespace Framework.BLL
 			if (construtor)
 			{
 				aux += "	//Construtores\n";
-				aux += "	//Construtor Vázio\n	";
-				aux += "public function __construct()\n	{\n";
-				if (herancaClass != null)
-					aux += "		parent::__construct();";
-				aux += "\n	}\n	";
-				aux += "//Construtor Inicializado\n	";
-				aux += "public function __construct(";
-				for (int i = 0; i < atributo.Count; i++)
+				// PHP takes a single __construct: its parameters default to null, so it also
+				// serves as the empty constructor.
+				if (herancaClass == null)
 				{
-					if (atributo[i][0] == '\0')
+					aux += "	//Construtor Vázio ou Inicializado\n	";
+					aux += "public function __construct(";
+					for (int i = 0; i < atributo.Count; i++)
 					{
-					}
-					else
-					{
-						// The comma depends on the position i, not on what was already written, so
-						// a skipped first entry leaves a leading comma.
-						if (i != 0)
+						if (atributo[i][0] == '\0')
 						{
-							aux += ",";
 						}
-						aux += "$";
-						aux += atributo[i];
+						else
+						{
+							// The comma depends on the position i, not on what was already written, so
+							// a skipped first entry leaves a leading comma.
+							if (i != 0)
+							{
+								aux += ",";
+							}
+							aux += "$";
+							aux += atributo[i];
+							aux += " = null";
+						}
 					}
-				}
-				aux += ")\n	{\n";
-				for (int i = 0; i < atributo.Count; i++)
-				{
-					if (atributo[i][0] == '\0')
+					aux += ")\n	{\n";
+					for (int i = 0; i < atributo.Count; i++)
 					{
+						if (atributo[i][0] == '\0')
+						{
+						}
+						else
+						{
+							aux += "		$this->";
+							aux += atributo[i];
+							aux += " = $";
+							aux += atributo[i];
+							aux += ";\n";
+						}
 					}
-					else
-					{
-						aux += "		$this->";
-						aux += atributo[i];
-						aux += " = $";
-						aux += atributo[i];
-						aux += ";\n";
-					}
+					aux += "	}\n";
 				}
-				aux += "	}\n";
-				// With a parent, a third constructor takes the own attributes followed by the
-				// parent's, e.g. (a,b) plus parent (c) gives ($a,$b,$c).
+				// With a parent, the constructor takes the own attributes followed by the
+				// parent's, e.g. (a,b) plus parent (c) gives ($a = null,$b = null,$c = null).
 				if (herancaClass != null)
 				{
+					aux += "	//Construtor Vázio ou Inicializado com os atributos da classe pai\n";
 					aux += "	public function __construct(";
 					for (int i = 0; i < atributo.Count; i++)
 					{
@@ -267,6 +271,7 @@ namespace Framework.BLL
 							}
 							aux += "$";
 							aux += atributo[i];
+							aux += " = null";
 						}
 					}
 					for (int i = 0; i < herancaClass.atributo.Count; i++)
@@ -284,6 +289,7 @@ namespace Framework.BLL
 							}
 							aux += "$";
 							aux += herancaClass.atributo[i];
+							aux += " = null";
 						}
 					}
 					aux += ")\n	{\n";
