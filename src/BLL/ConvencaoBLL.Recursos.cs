@@ -6,10 +6,8 @@ namespace Framework.BLL
 	partial class ConvencaoBLL
 	{
 
-		/// ucao: Convenção
-		///
 		/// <summary>
-		/// metodo ucao que usa switch-case para retornar codigos php
+		/// metodo phpArray que usa switch-case para retornar codigos php
 		/// </summary>
 
 		public string phpArray(int pos)
@@ -401,7 +399,6 @@ class IndexController{
 					return "";
 			};
 		}
-		/// ucao: Convenção - bootstrap
 		/// <summary>
 		/// metodo bootstrapArray que retorna os arquivos do Bootstrap 4.1.3: css true para os estilos, false para os scripts
 		/// </summary>
@@ -434,7 +431,6 @@ class IndexController{
 					return "";
 			}
 		}
-		/// ucao: Convenção - bibliotecas
 		/// <summary>
 		/// metodo libsArray que retorna as bibliotecas: 0 o jQuery 3.3.1 slim, 1 o Popper 1.14.3
 		/// </summary>
@@ -459,10 +455,8 @@ class IndexController{
 				return sr.ReadToEnd();
 			}
 		}
-		/// metodo
-		///
 		///<summary>
-		///system é a função que executa o codigo inserido na string comando em um console taskprompt do windows
+		///system é a função que executa o codigo inserido na string comando no prompt de comando do windows
 		///</summary>
 
 		public static string system(string comando)
@@ -487,7 +481,6 @@ class IndexController{
 		return result;
 		}
 		}
-		/// ucao: Convenção - continuar
 		/// <summary>
 		/// metodo continuar que recebe uma resposta do usuario e pede um ENTER a mais caso ele venha errado
 		/// </summary>
@@ -510,8 +503,6 @@ class IndexController{
 				return false;
 			}
 		}
-		///ucao: Convenção - construtor
-		///
 		/// <summary>
 		///método construtor não recebe nenhum parametro.
 		/// </summary>
