@@ -120,7 +120,7 @@ namespace Framework.BLL
                     Console.Write("\n{0} criado com sucesso\n", nome);
                     sw.Write(msg);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     Console.Write("Nao foi possivel criar o arquivo\n\n");
                 }
@@ -151,7 +151,7 @@ namespace Framework.BLL
                     arquivo += sr.ReadLine();
                 }
             }
-            catch (FileNotFoundException fe)
+            catch (FileNotFoundException)
             {
                 Console.Write("Arquivo nao pode ser aberto\n");
             }
@@ -169,7 +169,7 @@ namespace Framework.BLL
         /// </summary>
         public void criarDAO(Boolean preencher, String fast)
         {
-            String[] dados = new string [5];
+            String[] dados;
             DAO DTO = new DAO();
             system("cls");
             if (preencher)
@@ -212,7 +212,7 @@ namespace Framework.BLL
                 sr.Close();
                 return false;
             }
-            catch (FileNotFoundException e)
+            catch (FileNotFoundException)
             {
                 return true;
             }

@@ -99,7 +99,7 @@ namespace Framework.BLL
                             system("cd ..");
                         }
                     }
-                    catch (System.ArgumentOutOfRangeException e) { }
+                    catch (System.ArgumentOutOfRangeException) { }
                     try
                     {
                         if (controller[i][0] != 0)
@@ -108,7 +108,7 @@ namespace Framework.BLL
                             system("cd ..");
                         }
                     }
-                    catch (System.ArgumentOutOfRangeException e) {   }
+                    catch (System.ArgumentOutOfRangeException) {   }
                     try
                     {
                         if (img[i][0] != 0)
@@ -118,7 +118,7 @@ namespace Framework.BLL
                         }
                     }
 
-                    catch (System.ArgumentOutOfRangeException e) {}
+                    catch (System.ArgumentOutOfRangeException) {}
                     try
                     {
                         if (model[i][0] != 0)
@@ -127,7 +127,7 @@ namespace Framework.BLL
                             system("cd ..");
                         }
                     }
-                    catch (System.ArgumentOutOfRangeException e) {}
+                    catch (System.ArgumentOutOfRangeException) {}
                     try
                     {
                         if (script[i][0] != 0)
@@ -136,7 +136,7 @@ namespace Framework.BLL
                             system("cd ..");
                         }
                     }
-                    catch (System.ArgumentOutOfRangeException e) {}
+                    catch (System.ArgumentOutOfRangeException) {}
                     try
                     {
                         if (view[i][0] != 0)
@@ -145,7 +145,7 @@ namespace Framework.BLL
                             system("cd ..");
                         }
                     }
-                    catch (System.ArgumentOutOfRangeException e) {}
+                    catch (System.ArgumentOutOfRangeException) {}
                 }
             }
 

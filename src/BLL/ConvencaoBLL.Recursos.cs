@@ -494,7 +494,7 @@ class IndexController{
 			if (resposta == string.Empty) resposta = Console.ReadLine().ToUpper();
 			// Only an answer starting with "S" or "s" (after ToUpper) is a yes; a second empty
 			// line or anything else is a no.
-			if (resposta != string.Empty && resposta.ToCharArray()[0] == 'S')
+			if (resposta != string.Empty && resposta[0] == 'S')
 			{
 				return true;
 			}

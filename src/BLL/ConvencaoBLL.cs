@@ -23,7 +23,7 @@ namespace Framework.BLL
         }
         public void menuInicial()
         {
-            Conteudo conteudo = new Conteudo();
+            new Conteudo();
             Arquivo baseArquivo = new Arquivo();
             baseArquivo.menu();
             // After the file menu runs, control stays in the command loop until "go exit".
@@ -173,15 +173,13 @@ namespace Framework.BLL
         }
             public string substring(string texto, int posinicial, int posfinal)
             {
-                int i = 0;
-                String teste = "";
+                String trecho = "";
                 for (int ii = posinicial; ii <= posfinal; ii++)
                 {
-                    teste += texto[ii];
-                    i++;
+                    trecho += texto[ii];
                 }
 
-                return teste;
+                return trecho;
             }
     }
 }

@@ -75,10 +75,8 @@ namespace Framework.BLL
 
 		public void setarDados()
 		{
-			string m   = lerTodo()[0];
-			string c   = lerTodo()[1];
-			setdata(m, true);
-			setdata(c, false);
+			setdata(lerTodo()[0], true);
+			setdata(lerTodo()[1], false);
 		}
 
 		/// <summary>
