@@ -170,37 +170,37 @@ namespace Framework.BLL
         public void criarDAO(Boolean preencher, String fast)
         {
             String[] dados;
-            DAO DTO = new DAO();
+            DAO dao = new DAO();
             system("cls");
             if (preencher)
             {
                 if (fast != "")
                 {
                     dados = fast.Split(',');
-                    DTO.db_name = dados[0];
-                    DTO.host = dados[1];
-                    DTO.port = dados[2];
-                    DTO.user = dados[3];
-                    DTO.password = dados[4];
+                    dao.db_name = dados[0];
+                    dao.host = dados[1];
+                    dao.port = dados[2];
+                    dao.user = dados[3];
+                    dao.password = dados[4];
                     
                 } 
                 else
                 {
                     Console.Write("\n\tDefinição do dados do Servidor(Banco de Dados / BD) em MySQL : PDO\n\n");
                     Console.Write("\nDigite o nome do banco de dados(database):\nNome: ");
-                    DTO.db_name = Console.ReadLine();
+                    dao.db_name = Console.ReadLine();
                     Console.Write("\nDigite o nome do Host do servidor do BD(exemplo localhost):\nNome: ");
-                    DTO.host = Console.ReadLine();
+                    dao.host = Console.ReadLine();
                     Console.Write("\nDigite o número da porta de acesso ao servidor do BD:\nNome: ");
-                    DTO.port = Console.ReadLine();
+                    dao.port = Console.ReadLine();
                     Console.Write("\nDigite o nome usuário de acesso ao BD:\nNome: ");
-                    DTO.user = Console.ReadLine();
+                    dao.user = Console.ReadLine();
                     Console.Write("\nDigite a senha de acesso ao BD:\nNome: ");
-                    DTO.password = Console.ReadLine();
+                    dao.password = Console.ReadLine();
                 }
 
             }
-            escreverDados(DTO.gerarDAO(), "model/DAO/DAO.php", "DAO.php");
+            escreverDados(dao.gerarDAO(), "model/DAO/DAO.php", "DAO.php");
         }
 
 

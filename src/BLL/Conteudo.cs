@@ -60,7 +60,7 @@ namespace Framework.BLL
                     Environment.Exit(0);
                 }else
                 {
-                    criarDireitorios();
+                    criarDiretorios();
                 }            
             }
             system("cls");
@@ -72,7 +72,7 @@ namespace Framework.BLL
         /// ArgumentOutOfRangeException from indexing past the end is swallowed so the other lists
         /// carry on.
         /// </summary>
-        public void criarDireitorios()
+        public void criarDiretorios()
         {
             for (int i = 0; i < 20; i++)
             {

@@ -120,9 +120,9 @@ namespace Framework.BLL
             do
             {
 
-                DataObject classeDao = new DataObject(true);
-                Todo toDoDao = new Todo();
-                toDoDao.escreverTodo(classeDao, true);
+                DataObject classe = new DataObject(true);
+                Todo todo = new Todo();
+                todo.escreverTodo(classe, true);
                 Console.Write("Desejas colocar mais uma classe? S para confirmar\nResposta:");
                 // Repeats class creation only when the answer starts with S in either case; an
                 // empty answer or end of input ends the loop.
@@ -143,32 +143,32 @@ namespace Framework.BLL
         /// </summary>
         public bool menuAtualizar()
         {
-            Todo toDoDao = new Todo();
-            if (toDoDao.models.Count == 0)
+            Todo todo = new Todo();
+            if (todo.models.Count == 0)
             {
                 Console.WriteLine("Ainda não existem classes para fazer heranca\n\n");
                 return false;
             }
-            for (int i = 0; i < toDoDao.models.Count; i++)
+            for (int i = 0; i < todo.models.Count; i++)
             {
-                Console.WriteLine("Classe: {0}, Indice: {1}", toDoDao.models[i].nome, i);
+                Console.WriteLine("Classe: {0}, Indice: {1}", todo.models[i].nome, i);
             }
-            DataObject classeDao = null;
+            DataObject classe = null;
             do
             {
                 Console.Write("\nQual classe desejas atualizar? Selecione um Indice\nIndice: ");
                 try
                 {
-                    classeDao = toDoDao.models[Int32.Parse(Console.ReadLine())];
+                    classe = todo.models[Int32.Parse(Console.ReadLine())];
                 }
                 catch (FormatException) { }
                 catch (ArgumentOutOfRangeException) { }
-            } while (classeDao == null);
-            classeDao.criarClasse();
+            } while (classe == null);
+            classe.criarClasse();
             ConvencaoBLL.system("cls");
-            classeDao.lerClasse();
-            classeDao.criarDTO();
-            toDoDao.reescreverTodo();
+            classe.lerClasse();
+            classe.criarDTO();
+            todo.reescreverTodo();
             return true;
         }
             public string substring(string texto, int posinicial, int posfinal)

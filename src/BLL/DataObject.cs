@@ -117,56 +117,56 @@ namespace Framework.BLL
 		public void criarDTO(string _comando)
 		{
 			string comando          = _comando;
-			string actionName;
-			string nom;
-			List<string> atrib      = new List<string>();
-			List<string> modificad = new List<string>();
+			string nomeClasse;
+			string nomeHeranca;
+			List<string> novosAtributos = new List<string>();
+			List<string> novosModificadores = new List<string>();
 			if (!comando.Contains(':')) comando = comando.Insert(comando.IndexOf('('), ":");
-			actionName              = comando.Split(':')[0].Trim();
-			nom                     = comando.Split(':')[1];
-			nom                     = nom.Substring(0, nom.IndexOf('(')).Trim();
+			nomeClasse              = comando.Split(':')[0].Trim();
+			nomeHeranca             = comando.Split(':')[1];
+			nomeHeranca             = nomeHeranca.Substring(0, nomeHeranca.IndexOf('(')).Trim();
 			comando                 = comando.Substring(comando.IndexOf('(')+1);
 			comando                 = comando.Substring(0, comando.LastIndexOf(')'));
 			foreach(var s in comando.Split(','))
 			{
 				// Each comma-separated entry is "modifier name", or just "name" for a public
 				// attribute; spaces around it are dropped.
-				modificad.Add(s.Trim().Split(' ').Length > 1 ? s.Trim().Split(' ')[0] : "public");
-				atrib.Add(s.Trim().Split(' ').Last());
+				novosModificadores.Add(s.Trim().Split(' ').Length > 1 ? s.Trim().Split(' ')[0] : "public");
+				novosAtributos.Add(s.Trim().Split(' ').Last());
 			}
 			// The flag text is taken from the original command after its '{', with the closing
 			// brace blanked out; entries other than S count as N.
 			comando = _comando.Replace('}', ' ').Substring(_comando.IndexOf('{') + 1).Trim();
-			bool get, set;
+			bool construtor, getset;
 			switch (comando.ToUpper().Split(';')[0])
 			{
 				case "S":
-					get = true;
+					construtor = true;
 					break;
 				case "N":
-					get = false;
+					construtor = false;
 					break;
 				default:
-					get = false;
+					construtor = false;
 					break;
 			}
 			switch (comando.ToUpper().Split(';')[1])
 			{
 				case "S":
-					set = true;
+					getset = true;
 					break;
 				case "N":
-					set = false;
+					getset = false;
 					break;
 				default:
-					set = false;
+					getset = false;
 					break;
 			}
-			atributo = atrib;
-			this.modificador = modificad;
-			nome = actionName;
+			atributo = novosAtributos;
+			this.modificador = novosModificadores;
+			nome = nomeClasse;
 			foreach (var model in new Todo().models)
-				if (model.nome == nom)
+				if (model.nome == nomeHeranca)
 				{
 					herancaClass = model;
 					break;
@@ -174,7 +174,7 @@ namespace Framework.BLL
 			lerClasse();
 			// The first flag is passed as the constructor switch and the second as the
 			// getter/setter switch of corpoDTO.
-			corpoDTO(get, set);
+			corpoDTO(construtor, getset);
 			new Todo().escreverTodo(this, true);
 		}
 

@@ -19,32 +19,32 @@ namespace Framework.BLL
 
 		private string[] lerTodo()
 		{
-			string varr      = "";
-			string models    = "";
-			string conts     = "";
-			varr             = arquivo.lerDados("TODO.md");
-			varr             = varr.Substring(8);
-			models           = varr.Substring(0, varr.IndexOf('-'));
-			conts            = varr.Substring(varr.IndexOf(':')+1);
-			return new string[2]{models, conts};
+			string texto     = "";
+			string textoModels = "";
+			string textoControllers = "";
+			texto            = arquivo.lerDados("TODO.md");
+			texto            = texto.Substring(8);
+			textoModels      = texto.Substring(0, texto.IndexOf('-'));
+			textoControllers = texto.Substring(texto.IndexOf(':')+1);
+			return new string[2]{textoModels, textoControllers};
 		}
 
 		public void escreverTodo(DataObject objeto, bool ismodel)
 		{
-			string varr;
-			string models    = lerTodo()[0];
-			string conts     = lerTodo()[1];
-			varr             = "-Models:\n" + models + "\n";
+			string texto;
+			string textoModels = lerTodo()[0];
+			string textoControllers = lerTodo()[1];
+			texto            = "-Models:\n" + textoModels + "\n";
 			if (ismodel)
-				{varr += objeto.nome + "(";
-				varr += getModAtributos(objeto);
-				varr += ");\n-controllers:\n" + conts;}
+				{texto += objeto.nome + "(";
+				texto += getModAtributos(objeto);
+				texto += ");\n-controllers:\n" + textoControllers;}
 			else
-				{varr += "-controllers:\n" + conts;
-				varr += objeto.nome + "(";
-				varr += getModAtributos(objeto);
-				varr += ");";}
-			arquivo.escreverDados(varr, "TODO.md", "TODO.md");
+				{texto += "-controllers:\n" + textoControllers;
+				texto += objeto.nome + "(";
+				texto += getModAtributos(objeto);
+				texto += ");";}
+			arquivo.escreverDados(texto, "TODO.md", "TODO.md");
 		}
 
 		/// <summary>
@@ -52,11 +52,11 @@ namespace Framework.BLL
 		/// </summary>
 		public void reescreverTodo()
 		{
-			string varr      = "-Models:\n";
+			string texto     = "-Models:\n";
 			foreach (var objeto in models)
-				varr += objeto.nome + "(" + getModAtributos(objeto) + ");\n";
-			varr += "-controllers:\n" + lerTodo()[1];
-			arquivo.escreverDados(varr, "TODO.md", "TODO.md");
+				texto += objeto.nome + "(" + getModAtributos(objeto) + ");\n";
+			texto += "-controllers:\n" + lerTodo()[1];
+			arquivo.escreverDados(texto, "TODO.md", "TODO.md");
 		}
 
 		/// <summary>
@@ -64,13 +64,13 @@ namespace Framework.BLL
 		/// </summary>
 		private string getModAtributos(DataObject objeto)
 		{
-			string varr ="";
+			string texto ="";
 			for (int i = 0; i< objeto.atributo.Count; i++)
 			{
-				if (i != 0)varr += ",";
-				varr += objeto.modificador[i] + ' ' + objeto.atributo[i];
+				if (i != 0)texto += ",";
+				texto += objeto.modificador[i] + ' ' + objeto.atributo[i];
 			}
-			return varr;
+			return texto;
 		}
 
 		public void setarDados()
@@ -83,20 +83,20 @@ namespace Framework.BLL
 		/// Each ';'-separated entry must be "Name(mod attr,...)"; an entry without '(' or an
 		/// attribute without a space makes parsing throw.
 		/// </summary>
-		private void setdata(string varr, bool ismodel)
+		private void setdata(string texto, bool ismodel)
 		{
-			string[] splitvar = varr.Split(';');
-			foreach (var nome in splitvar)
+			string[] entradas = texto.Split(';');
+			foreach (var entrada in entradas)
 			{
-				if (nome != string.Empty)
+				if (entrada != string.Empty)
 				{
 					DataObject dataObject = new DataObject(false);
-					string[] splitsplitvar = nome.Substring(nome.IndexOf('(') +1).Split(',');
-					dataObject.nome = nome.Substring(0, nome.IndexOf('('));
-					foreach(var atributos in splitsplitvar)
+					string[] atributosTexto = entrada.Substring(entrada.IndexOf('(') +1).Split(',');
+					dataObject.nome = entrada.Substring(0, entrada.IndexOf('('));
+					foreach(var atributo in atributosTexto)
 					{
-						dataObject.modificador.Add(atributos.Split(' ')[0]);
-						dataObject.atributo.Add(atributos.Split(' ')[1].Replace(')', ' ').Replace(';', ' ').Trim());
+						dataObject.modificador.Add(atributo.Split(' ')[0]);
+						dataObject.atributo.Add(atributo.Split(' ')[1].Replace(')', ' ').Replace(';', ' ').Trim());
 					}
 				if (ismodel) models.Add(dataObject); else controllers.Add(dataObject);
 				}
