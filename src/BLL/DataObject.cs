@@ -131,8 +131,9 @@ namespace Framework.BLL
 			{
 				// Each comma-separated entry is "modifier name", or just "name" for a public
 				// attribute; spaces around it are dropped.
-				novosModificadores.Add(s.Trim().Split(' ').Length > 1 ? s.Trim().Split(' ')[0] : "public");
-				novosAtributos.Add(s.Trim().Split(' ').Last());
+				string[] partes = s.Trim().Split(' ');
+				novosModificadores.Add(partes.Length > 1 ? partes[0] : "public");
+				novosAtributos.Add(partes.Last());
 			}
 			// The flag text is taken from the original command after its '{', with the closing
 			// brace blanked out; entries other than S count as N.
